@@ -15,7 +15,6 @@ using Microsoft.Xna.Framework.Media;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Net;
 
-using Origin.Classes;
 
 #endregion
 
@@ -448,7 +447,7 @@ namespace Origin
                             // The level list is filled so the picker's camera starts on the saved
                             // player.level.
                             populateLevelList();
-                            foreach (Level level in myLevelList)
+                            foreach (Planet level in myLevelList)
                             {
                                 if (level.serial == player.level)
                                 {
@@ -699,7 +698,7 @@ namespace Origin
                     // The camera moves 20 units per axis per frame toward the chosen level. Unless
                     // the gap is a multiple of 20, it overshoots and swaps back and forth around
                     // the target by up to 20 each frame.
-                    foreach (Level level in myLevelList)
+                    foreach (Planet level in myLevelList)
                     {
                         if (player.level == level.serial)
                         {

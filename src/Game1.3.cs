@@ -983,10 +983,10 @@ namespace Origin
                     // Each star is four stacked copies of one texture: a solid core at scale 0.35,
                     // then alpha 100 at scale 1 and alpha 50 at scales 1.5 and 2.5. This builds a
                     // glow that fades outward. The star's own alpha is replaced in every copy.
-                    this.spriteBatch.Draw(TEXstar, star.position, null, new Color(star.color.R, star.color.G, star.color.B, 255), 0f, star.origin, .35f, SpriteEffects.None, 0f);
-                    this.spriteBatch.Draw(TEXstar, star.position, null, new Color(star.color.R, star.color.G, star.color.B, 100), 0f, star.origin, 1f, SpriteEffects.None, 0f);
-                    this.spriteBatch.Draw(TEXstar, star.position, null, new Color(star.color.R, star.color.G, star.color.B, 50), 0f, star.origin, 1.5f, SpriteEffects.None, 0f);
-                    this.spriteBatch.Draw(TEXstar, star.position, null, new Color(star.color.R, star.color.G, star.color.B, 50), 0f, star.origin, 2.5f, SpriteEffects.None, 0f);
+                    this.spriteBatch.Draw(TEXstar, star.position, null, new Color((int)star.color.R, (int)star.color.G, (int)star.color.B, 255), 0f, star.origin, .35f, SpriteEffects.None, 0f);
+                    this.spriteBatch.Draw(TEXstar, star.position, null, new Color((int)star.color.R, (int)star.color.G, (int)star.color.B, 100), 0f, star.origin, 1f, SpriteEffects.None, 0f);
+                    this.spriteBatch.Draw(TEXstar, star.position, null, new Color((int)star.color.R, (int)star.color.G, (int)star.color.B, 50), 0f, star.origin, 1.5f, SpriteEffects.None, 0f);
+                    this.spriteBatch.Draw(TEXstar, star.position, null, new Color((int)star.color.R, (int)star.color.G, (int)star.color.B, 50), 0f, star.origin, 2.5f, SpriteEffects.None, 0f);
                 }
 
                 //Planets
