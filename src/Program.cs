@@ -10,6 +10,7 @@ namespace Origin
         {
             using (Game1 game = new Game1())
             {
+                game.Components.Add(new KeyboardGamePad(game));
                 game.Run();
             }
         }
