@@ -68,7 +68,7 @@ namespace Origin
                     // * 250. For example, losePlanetCondition 2 needs more than 500 people in
                     // total. Because a win is checked first, a later lose check in the same frame
                     // cannot override it.
-                    if ((player.losePlanetCondition * 250) > player.totalPopulation)
+                    if (player.totalPopulation > (player.losePlanetCondition * 250))
                     {
                         FXheavyHit.Play();
                         player.winloseCondition = 1;
@@ -2090,6 +2090,7 @@ namespace Origin
                         }
                     }
                 }
+                lastPadState = pads;
             }
             // XNA's base Update must run last so registered game components such as bloom still
             // update.
