@@ -90,7 +90,8 @@ public partial class Game1 : Microsoft.Xna.Framework.Game {
 
 
 				// Serial 0 means the UFO has no target. It picks the last non-free core in the
-				// list, which is a core still owned by a planet, not one already loose.
+				// list, which is a core that another UFO carries, so the check below drops it
+				// again at once: a UFO that has lost its target stays without one.
 				if(ufo.targetSerial == 0) {
 					foreach(Core core in myCoreList) {
 						if(core.isFree == false) {
@@ -99,10 +100,10 @@ public partial class Game1 : Microsoft.Xna.Framework.Game {
 					}
 				}
 
-				// If the targeted core has come loose and this UFO is not the one holding it, the
-				// target is dropped so the next frame picks another.
+				// If the targeted core has been taken and this UFO is not the one holding it, the
+				// target is dropped. A free target is kept.
 				foreach(Core core in myCoreList) {
-					if(core.isFree == true) {
+					if(core.isFree == false) {
 						if(ufo.hasCore == false) {
 							if(ufo.targetSerial == core.serial) {
 								ufo.targetSerial = 0; }}}
