@@ -51,7 +51,7 @@ namespace Origin
         RenderTarget2D[] halves = new RenderTarget2D[8];
 
         /// <summary>Keeps the colour above the threshold: destination minus source.</summary>
-        static readonly BlendState subtract = new BlendState
+        readonly BlendState subtract = new BlendState
         {
             ColorBlendFunction = BlendFunction.ReverseSubtract,
             ColorSourceBlend = Blend.One,

@@ -43,8 +43,9 @@ namespace Origin
 
     public class VideoPlayer
     {
-        static VideoPlayer()
+        public VideoPlayer()
         {
+            // Game.Dispose clears the registered readers, so each game's player registers again.
             ContentTypeReaderManager.AddTypeCreator("Microsoft.Xna.Framework.Content.VideoReader", () => new VideoReader());
         }
 
