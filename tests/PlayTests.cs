@@ -90,8 +90,14 @@ namespace Origin.Tests
             G.Frames(3);
             Assert.NotEmpty(List<Asteroid>("myAsteroidList"));
 
+            // The tower's planet alone, so that no other planet or star moves it or the target.
+            NewGame("SpaceView");
+            home = List<Planet>("myPlanetList")[0];
+            List<Planet>("myPlanetList").RemoveRange(1, List<Planet>("myPlanetList").Count - 1);
+            List<Star>("myStarList").Clear();
+            P.losePlanetCondition = 0;
             home.gunTowers = 1;
-            var rock = new Asteroid { position = home.position + new Vector2(230, 0), speed = 0, serial = 7, health = 100000 };
+            var rock = new Asteroid { position = home.position + new Vector2(230, 0), type = 1, speed = 0, serial = 7, health = 100000 };
             List<Asteroid>("myAsteroidList").Add(rock);
             G.Until(() => List<Bullet>("myBulletList").Exists(b => b.type == 1), 60);
         }

@@ -32,8 +32,8 @@ namespace Origin.Tests
             NewGame("SpaceView");
             P.asteroidSpawn = 1000000;
             var asteroids = List<Asteroid>("myAsteroidList");
-            var big = new Asteroid { position = new Vector2(2500, 2500), scale = 0.9f, speed = 1, health = 0, serial = 11 };
-            var small = new Asteroid { position = new Vector2(-2500, -2500), scale = 0.4f, speed = 1, health = 0, serial = 12 };
+            var big = new Asteroid { position = new Vector2(2500, 2500), scale = 0.9f, type = 1, speed = 1, health = 0, serial = 11 };
+            var small = new Asteroid { position = new Vector2(-2500, -2500), scale = 0.4f, type = 1, speed = 1, health = 0, serial = 12 };
             asteroids.Add(big);
             asteroids.Add(small);
             int destroyed = P.asteroidsDestroyed;
