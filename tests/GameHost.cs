@@ -136,12 +136,13 @@ namespace Origin.Tests
         public Player Player => Get<Player>("player");
 
         /// <summary>
-        /// Puts the game on a screen with no game running and the input cooldown passed, as
-        /// each test starts from.
+        /// Puts the game on a screen with the input cooldown passed, as each test starts from.
         /// </summary>
         public void Start(string gameState, int menu = 1)
         {
             Player p = Player;
+            // A win or loss message of an earlier test's game would end this one.
+            Get<List<Message>>("myMessageList").Clear();
             p.gamePaused = false;
             p.GameState = gameState;
             p.menu = menu;

@@ -11,6 +11,20 @@ namespace Origin.Tests
         static GameHost G => GameHost.Shared;
         static Player P => G.Player;
 
+        /// <summary>Runs a part of a test as if the game were bought.</summary>
+        static void Paid(Action part)
+        {
+            try
+            {
+                Guide.IsTrialMode = false;
+                part();
+            }
+            finally
+            {
+                Guide.IsTrialMode = true;
+            }
+        }
+
         [Fact]
         public void TitleVideo_GoesOnToStartScreenAfter735Frames()
         {
@@ -54,9 +68,8 @@ namespace Origin.Tests
             P.menuItem = 1;
             G.Press(Keys.A);
             Assert.Equal(("MainMenu", 1), (P.GameState, P.menu));
-            try
+            Paid(() =>
             {
-                Guide.IsTrialMode = false;
                 P.level = 1;
                 G.Press(Keys.A);
                 Assert.Equal(2, P.menu);
@@ -72,11 +85,7 @@ namespace Origin.Tests
                 Assert.Equal(("PlanetView", "Campaign"), (P.GameState, P.GameType));
                 Assert.Equal((1250, 3000), (P.mapSize, P.totalResources));
                 Assert.Equal(5, G.Get<List<Planet>>("myPlanetList").Count);
-            }
-            finally
-            {
-                Guide.IsTrialMode = true;
-            }
+            });
         }
 
         [Fact]
@@ -88,9 +97,8 @@ namespace Origin.Tests
             G.Press(Keys.A);
             Assert.Equal(3, P.menu);
             Assert.Equal((1000, 6, 5000, 8), (P.mapSize, P.planetQuantity, P.startingResources, P.sandboxMenu));
-            try
+            Paid(() =>
             {
-                Guide.IsTrialMode = false;
                 G.Frames(30);
                 P.sandboxMenu = 6;
                 P.startingResources = 9000;
@@ -105,11 +113,7 @@ namespace Origin.Tests
                 Assert.Equal(("PlanetView", "Sandbox"), (P.GameState, P.GameType));
                 Assert.Equal(1000, P.totalResources);
                 Assert.Equal(6, G.Get<List<Planet>>("myPlanetList").Count);
-            }
-            finally
-            {
-                Guide.IsTrialMode = true;
-            }
+            });
         }
 
         [Fact]

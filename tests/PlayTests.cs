@@ -95,7 +95,8 @@ namespace Origin.Tests
             home = List<Planet>("myPlanetList")[0];
             List<Planet>("myPlanetList").RemoveRange(1, List<Planet>("myPlanetList").Count - 1);
             List<Star>("myStarList").Clear();
-            P.losePlanetCondition = 0;
+            // Undecided: one planet left is no loss, and nobody on it no win.
+            (P.losePlanetCondition, home.population) = (0, 0);
             home.gunTowers = 1;
             var rock = new Asteroid { position = home.position + new Vector2(230, 0), type = 1, speed = 0, serial = 7, health = 100000 };
             List<Asteroid>("myAsteroidList").Add(rock);
