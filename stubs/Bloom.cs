@@ -48,7 +48,7 @@ namespace Origin
         SpriteBatch spriteBatch;
         Texture2D white;
         RenderTarget2D scene;
-        RenderTarget2D[] halves = new RenderTarget2D[8];
+        RenderTarget2D[] halves = new RenderTarget2D[4];
 
         /// <summary>Keeps the colour above the threshold: destination minus source.</summary>
         readonly BlendState subtract = new BlendState
@@ -70,6 +70,12 @@ namespace Origin
             spriteBatch = new SpriteBatch(GraphicsDevice);
             white = new Texture2D(GraphicsDevice, 1, 1);
             white.SetData(new[] { Color.White });
+            // The game sets its back buffer size once, before content is loaded.
+            PresentationParameters pp = GraphicsDevice.PresentationParameters;
+            scene = new RenderTarget2D(GraphicsDevice, pp.BackBufferWidth, pp.BackBufferHeight, false,
+                pp.BackBufferFormat, DepthFormat.Depth24Stencil8);
+            for (int i = 0; i < halves.Length; i++)
+                halves[i] = new RenderTarget2D(GraphicsDevice, pp.BackBufferWidth >> (i + 1), pp.BackBufferHeight >> (i + 1));
         }
 
         /// <summary>
@@ -79,19 +85,6 @@ namespace Origin
         {
             if (!Visible)
                 return;
-            PresentationParameters pp = GraphicsDevice.PresentationParameters;
-            if (scene == null || scene.Width != pp.BackBufferWidth || scene.Height != pp.BackBufferHeight)
-            {
-                scene?.Dispose();
-                scene = new RenderTarget2D(GraphicsDevice, pp.BackBufferWidth, pp.BackBufferHeight, false,
-                    pp.BackBufferFormat, DepthFormat.Depth24Stencil8);
-                for (int i = 0; i < halves.Length; i++)
-                {
-                    halves[i]?.Dispose();
-                    halves[i] = new RenderTarget2D(GraphicsDevice, System.Math.Max(1, pp.BackBufferWidth >> (i + 1)),
-                        System.Math.Max(1, pp.BackBufferHeight >> (i + 1)));
-                }
-            }
             GraphicsDevice.SetRenderTarget(scene);
         }
 
