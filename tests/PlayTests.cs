@@ -70,6 +70,8 @@ namespace Origin.Tests
             G.Hold(10, Keys.Right);
             Assert.True(P.position.X > 5);
 
+            // Planets are placed at random and may overlap; the home planet alone answers A.
+            List<Planet>("myPlanetList").RemoveRange(1, List<Planet>("myPlanetList").Count - 1);
             P.position = home.position;
             P.speed = Vector2.Zero;
             G.Frames(2);
