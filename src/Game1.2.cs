@@ -119,19 +119,15 @@ namespace Origin
                     {
                         player.mineQuantity++;
                     }
-                    // This sits inside the loop over buildings, so it is tested after each
-                    // building, and before all mines have been counted. A level with mines
-                    // therefore still triggers it whenever the first buildings are not mines and
-                    // resources are at or below 1500. It also skips the winloseCondition == 0
-                    // guard, so it can replay its sounds every frame and overwrite a win. With an
-                    // empty building list it never runs.
-                    if (player.mineQuantity == 0 && player.totalResources <= 1500)
-                    {
-                        FXheavyHit.Play();
-                        player.winloseCondition = 2;
-                        createMessage(2, new Vector2(screenWidth / 2, screenHeight / 2));
-                        FXdefeat.Play();
-                    }
+                }
+                // Once all mines are counted: with none left and resources at or below 1500, an
+                // undecided level is lost.
+                if (player.winloseCondition == 0 && player.mineQuantity == 0 && player.totalResources <= 1500)
+                {
+                    FXheavyHit.Play();
+                    player.winloseCondition = 2;
+                    createMessage(2, new Vector2(screenWidth / 2, screenHeight / 2));
+                    FXdefeat.Play();
                 }
 
                 #endregion desolate check

@@ -139,6 +139,25 @@ namespace Origin.Tests
             G.Until(() => P.GameState == "Statistics", 300);
             Assert.Equal(1, P.winloseCondition);
 
+            // Short of resources, a mine anywhere in the list keeps the level going; with no
+            // mine the level is lost, unless it is won already.
+            NewGame("PlanetView");
+            var buildings = List<Building>("myBuildingList");
+            buildings.Reverse();
+            P.totalResources = 1000;
+            G.Frames(1);
+            Assert.Equal(0, P.winloseCondition);
+            buildings.RemoveAll(b => b.type == 1);
+            List<Planet>("myPlanetList")[0].population = P.losePlanetCondition * 250 + 1;
+            G.Frames(1);
+            Assert.Equal(1, P.winloseCondition);
+            NewGame("PlanetView");
+            List<Building>("myBuildingList").RemoveAll(b => b.type == 1);
+            P.totalResources = 1000;
+            G.Frames(1);
+            Assert.Equal(2, P.winloseCondition);
+            G.Until(() => P.GameState == "Statistics", 300);
+
             NewGame("PlanetView");
             List<Planet>("myPlanetList").RemoveRange(P.losePlanetCondition, List<Planet>("myPlanetList").Count - P.losePlanetCondition);
             G.Frames(1);
