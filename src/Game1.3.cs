@@ -1227,10 +1227,8 @@ namespace Origin
                         // a fill 1 px inside it.
                         this.spriteBatch.Draw(TEXbar, new Rectangle((int)planet.position.X - 51, (int)planet.position.Y - 111, 102, 8), new Color(0, 0, 255, (int)player.statusColor.A));
 
-                        // Below 150 the fill is red at health / 5 px, so 100 health gives 20 px.
-                        // Above 300 it is blue at health / 5 px, so 400 health gives 80 px. The
-                        // middle band, 150 to 300, is green and uses health / 10 px, so 200 health
-                        // gives 20 px.
+                        // The fill is health / 5 px, so the full 500 health gives 100 px. Below
+                        // 150 it is red, above 300 blue, and from 150 to 300 green.
                         if (planet.health < 150)
                             this.spriteBatch.Draw(TEXbar, new Rectangle((int)planet.position.X - 50, (int)planet.position.Y - 110, planet.health / 5, 6), new Color(255, 0, 0, (int)player.statusColor.A));
 
@@ -1238,7 +1236,7 @@ namespace Origin
                             this.spriteBatch.Draw(TEXbar, new Rectangle((int)planet.position.X - 50, (int)planet.position.Y - 110, planet.health / 5, 6), new Color(50, 50, 255, (int)player.statusColor.A));
 
                         if ((planet.health >= 150) && (planet.health <= 300))
-                            this.spriteBatch.Draw(TEXbar, new Rectangle((int)planet.position.X - 50, (int)planet.position.Y - 110, planet.health / 10, 6), new Color(100, 255, 0, (int)player.statusColor.A));
+                            this.spriteBatch.Draw(TEXbar, new Rectangle((int)planet.position.X - 50, (int)planet.position.Y - 110, planet.health / 5, 6), new Color(100, 255, 0, (int)player.statusColor.A));
                     }
                 }
 
