@@ -241,9 +241,9 @@ namespace Origin {
 				}
 				if (((B.distance < B.range) 
 							&& (B.color.A < 255))) {
-					// The +4 step can wrap past 255 from 252 or higher; clamping above 253 sets
-					// alpha to exactly 255 before the byte can overflow back toward zero.
-					B.color.A = ((byte)((B.color.A + 4)));
+					// The +4 step is clamped at 255 before it is cast, so the byte never wraps
+					// back toward zero from 252 or higher.
+					B.color.A = ((byte)(Math.Min((B.color.A + 4), 255)));
 					if ((B.color.A > 253))
 						B.color.A = 255;
 					

@@ -103,6 +103,12 @@ namespace Origin.Tests
             var rock = new Asteroid { position = home.position + new Vector2(230, 0), type = 1, speed = 0, serial = 7, health = 100000 };
             List<Asteroid>("myAsteroidList").Add(rock);
             G.Until(() => List<Bullet>("myBulletList").Exists(b => b.type == 1), 60);
+
+            // A missile fades in by 4 a frame and ends fully opaque inside its range of 100.
+            var missile = new Bullet { type = 2, position = home.position + new Vector2(0, 1500) };
+            List<Bullet>("myBulletList").Add(missile);
+            G.Frames(64);
+            Assert.Equal(255, missile.color.A);
         }
 
         [Fact]
