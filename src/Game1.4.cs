@@ -417,10 +417,12 @@ namespace Origin
                             if (!planet.orbitModified)
                             {
                                 // The warning only plays when the shared message timer has reached
-                                // its threshold, so warnings across all planets are rate limited.
+                                // its threshold, and starts it again, so warnings across all planets
+                                // are rate limited.
                                 if (player.orbitModifiedMessageTimer >= player.orbitModifiedMessageThreshold)
                                 {
                                     FXwarning.Play();
+                                    player.orbitModifiedMessageTimer = 0;
                                 }
                                 planet.orbitModified = true;
                             }
@@ -440,11 +442,11 @@ namespace Origin
                         else if (Vector2.Distance(planet.position, asteroid.position) >= 400)
                         {
                             // One timer on the player is advanced by every planet and hot-asteroid
-                            // pair out of range, so it fills faster with more pairs.
+                            // pair out of range, so it fills faster with more pairs. Once it is
+                            // full, a planet out of range can be warned again.
                             player.orbitModifiedMessageTimer++;
                             if (player.orbitModifiedMessageTimer >= player.orbitModifiedMessageThreshold)
                             {
-                                player.orbitModifiedMessageTimer = 0;
                                 planet.orbitModified = false;
                             }
                         }

@@ -109,6 +109,18 @@ namespace Origin.Tests
             List<Bullet>("myBulletList").Add(missile);
             G.Frames(64);
             Assert.Equal(255, missile.color.A);
+
+            // Hot asteroids out of range fill the shared warning timer; the first one to come
+            // within 400 of a planet plays the warning, which starts the timer again.
+            var hot = Enumerable.Range(0, 50).Select(i => new Asteroid { position = home.position + new Vector2(1000, 0), heat = 200, type = 1, serial = 30 + i }).ToList();
+            List<Asteroid>("myAsteroidList").AddRange(hot);
+            P.orbitModifiedMessageTimer = 0;
+            G.Frames(25);
+            Assert.True(P.orbitModifiedMessageTimer >= P.orbitModifiedMessageThreshold);
+            hot[0].position = home.position + new Vector2(300, 0);
+            G.Frames(1);
+            Assert.True(home.orbitModified);
+            Assert.InRange(P.orbitModifiedMessageTimer, 0, hot.Count);
         }
 
         [Fact]
