@@ -89,12 +89,11 @@ public partial class Game1 : Microsoft.Xna.Framework.Game {
 
 
 
-				// Serial 0 means the UFO has no target. It picks the last non-free core in the
-				// list, which is a core that another UFO carries, so the check below drops it
-				// again at once: a UFO that has lost its target stays without one.
+				// Serial 0 means the UFO has no target. It picks the last free core in the list,
+				// as createUFOs does, so a UFO that has lost its target hunts another.
 				if(ufo.targetSerial == 0) {
 					foreach(Core core in myCoreList) {
-						if(core.isFree == false) {
+						if(core.isFree == true) {
 							ufo.targetPosition = core.position;
 							ufo.targetSerial = core.serial; }
 					}

@@ -62,7 +62,8 @@ namespace Origin.Tests
             G.Until(() => hunter.hasCore, 600);
             Assert.Equal((false, 3), (core.isFree, hunter.AI));
             G.Frames(2);
-            Assert.Equal(0, other.targetSerial);
+            // The other UFO hunts another free core now.
+            Assert.Contains(List<Core>("myCoreList"), c => c.serial == other.targetSerial && c != core && c.isFree);
             Assert.True(Vector2.Distance(hunter.position, core.position) < 1);
 
             hunter.health = 0;
