@@ -57,11 +57,11 @@ namespace Origin {
 						createMessage(3, A.position);
 						if ((A.scale > 0.5f)) {
 							// Splits into 2 to 4 pieces (upper bound exclusive). Each piece gets
-							// scale A.scale / spit, so the total scale is conserved: scale 0.9
+							// scale A.scale / pieces, so the total scale is conserved: scale 0.9
 							// split 3 ways gives three pieces of 0.3, which fall below the 0.5
 							// cutoff and will not split again.
-							int spit = randomizer.Next(2, 5);
-							for (int i = 0; (i < spit); i++) {
+							int pieces = randomizer.Next(2, 5);
+							for (int i = 0; (i < pieces); i++) {
 								asteroid = new Asteroid();
 								asteroid.position = A.position;
 								asteroid.type = randomizer.Next(1, 7);
@@ -74,7 +74,7 @@ namespace Origin {
 								// movementRotation, plus a random offset of -2.0 to +1.9 radians.
 								asteroid.movementRotation = (A.rotationSpeed + (((float)(randomizer.Next(-20, 20))) 
 											/ 10f));
-								asteroid.scale = (A.scale / ((float)(spit)));
+								asteroid.scale = (A.scale / ((float)(pieces)));
 								myAsteroidAddList.Add(asteroid);
 							}
 						}
@@ -256,11 +256,11 @@ namespace Origin {
 					foreach (Ufo U in myUfoList) {
 						if ((B.uniqueNumber == U.serial)) {
 							Vector2 direction = (U.position - B.position);
-							float Angle = ((float)(Math.Atan2(direction.Y, direction.X)));
+							float angle = ((float)(Math.Atan2(direction.Y, direction.X)));
 							// WrapAngle keeps the turn in -pi..pi so the missile takes the short
 							// way round. It turns 20% of the remaining error per frame toward
 							// whichever UFO or asteroid serial it is locked onto.
-							float difference = (MathHelper.WrapAngle((Angle - B.rotation)) 
+							float difference = (MathHelper.WrapAngle((angle - B.rotation)) 
 										* 0.2f);
 							B.rotation = (B.rotation + difference);
 						}
@@ -268,8 +268,8 @@ namespace Origin {
 					foreach (Asteroid A in myAsteroidList) {
 						if ((B.uniqueNumber == A.serial)) {
 							Vector2 direction = (A.position - B.position);
-							float Angle = ((float)(Math.Atan2(direction.Y, direction.X)));
-							float difference = (MathHelper.WrapAngle((Angle - B.rotation)) 
+							float angle = ((float)(Math.Atan2(direction.Y, direction.X)));
+							float difference = (MathHelper.WrapAngle((angle - B.rotation)) 
 										* 0.2f);
 							B.rotation = (B.rotation + difference);
 						}

@@ -1424,8 +1424,8 @@ namespace Origin
                         // each, which will not split again.
                         if (rock.scale > 0.5)
                         {
-                            int number2 = randomizer.Next(2, 5);
-                            for (int i = 0; i < number2; i++)
+                            int pieces = randomizer.Next(2, 5);
+                            for (int i = 0; i < pieces; i++)
                             {
                                 asteroid = new Asteroid();
                                 // Child serials are random in 1..99999 and are not checked against
@@ -1436,7 +1436,7 @@ namespace Origin
                                 asteroid.speed = rock.speed * randomizer.Next(5, 15) / 10f;
                                 asteroid.rotationSpeed = (randomizer.Next(-50, 50) / 500f);
                                 asteroid.movementRotation = rock.rotationSpeed + (randomizer.Next(-20, 20) / 10f);
-                                asteroid.scale = rock.scale / number2;
+                                asteroid.scale = rock.scale / pieces;
                                 myAsteroidAddList.Add(asteroid);
                             }
                         }

@@ -473,7 +473,7 @@ public void initializeNewGame() {
 	 /// Sandbox counterpart of initializeNewGame. The startingResources argument is never read
 	 /// here. Resources come from player.startingResources instead.
 	 /// </summary>
-	 public void initializeSandbox(int mapSize, int planetQuantity, int starQuantity, int startingResources, int asteroidQuantity, int enemyAggression) {
+	 public void initializeSandbox(int mapSize, int planetQuantity, int starQuantity, int startingResources, int asteroidAggression, int enemyAggression) {
 		 player.enemiesDestroyed = 0;
 		 player.asteroidsDestroyed = 0;
 		 player.date = 2090;
@@ -572,7 +572,7 @@ public void initializeNewGame() {
 		// total.
 		createPlanets(planetQuantity - 1);
 		createStars(starQuantity);
-		player.asteroidAggression = asteroidQuantity;
+		player.asteroidAggression = asteroidAggression;
 		player.enemyAggression = enemyAggression;
 
 		if(player.enemyAggression == 1) { player.ufoMin = 1; player.ufoMax = 5; player.ufoSpawn = 7000; }
