@@ -68,13 +68,13 @@ namespace Origin {
 								// Fragment speed is 0.5x to 1.4x the parent's speed, in tenths.
 								asteroid.speed = ((A.speed * randomizer.Next(5, 15)) 
 											/ 10f);
-								asteroid.rotationSpeed = (((float)(randomizer.Next(-50, 50))) 
+								asteroid.rotationSpeed = (randomizer.Next(-50, 50) 
 											/ 500f);
 								// New heading is derived from the parent's rotationSpeed, not its
 								// movementRotation, plus a random offset of -2.0 to +1.9 radians.
-								asteroid.movementRotation = (A.rotationSpeed + (((float)(randomizer.Next(-20, 20))) 
+								asteroid.movementRotation = (A.rotationSpeed + (randomizer.Next(-20, 20) 
 											/ 10f));
-								asteroid.scale = (A.scale / ((float)(pieces)));
+								asteroid.scale = (A.scale / pieces);
 								myAsteroidAddList.Add(asteroid);
 							}
 						}
@@ -129,9 +129,9 @@ namespace Origin {
 					for (int i = 0; (i < 1); i++) {
 						playerParticle = new PlayerParticle();
 						playerParticle.position = A.position;
-						playerParticle.speed.X = (((float)(randomizer.Next(-50, 50))) 
+						playerParticle.speed.X = (randomizer.Next(-50, 50) 
 									/ 10f);
-						playerParticle.speed.Y = (((float)(randomizer.Next(-50, 50))) 
+						playerParticle.speed.Y = (randomizer.Next(-50, 50) 
 									/ 10f);
 						playerParticle.scale = (A.size + 0.5f);
 						myPlayerParticleList.Add(playerParticle);
@@ -191,8 +191,8 @@ namespace Origin {
 				// uses integer division, so it snaps to whole steps from -6 to 5.
 				GamePad.SetVibration(ControllingPlayer, player.vibrationLeft, 
 								player.vibrationRight);
-				player.cameraShake.X = ((float)((randomizer.Next(-30, 30) / 5)));
-				player.cameraShake.Y = ((float)((randomizer.Next(-30, 30) / 5)));
+				player.cameraShake.X = (randomizer.Next(-30, 30) / 5);
+				player.cameraShake.Y = (randomizer.Next(-30, 30) / 5);
 			}
 			else {
 				// Once the duration hits zero, the motors stop and the shake offset resets every
@@ -208,8 +208,8 @@ namespace Origin {
 			explosion = new Explosion();
 			explosion.position = position;
 			explosion.scale = scale;
-			explosion.rotation = ((float)((randomizer.Next(-100, 100) 
-								/ 10f)));
+			explosion.rotation = (randomizer.Next(-100, 100) 
+								/ 10f);
 			myExplosionList.Add(explosion);
 		}
 		
@@ -322,7 +322,7 @@ namespace Origin {
 					smoke = new Smoke();
 					smoke.position = B.position;
 					smoke.scale = 0.1f;
-					smoke.rotation = ((float)(randomizer.Next(1, 10)));
+					smoke.rotation = randomizer.Next(1, 10);
 					mySmokeList.Add(smoke);
 				}
 			}
@@ -342,8 +342,8 @@ namespace Origin {
 		public void createCores(int quantity) {
 			for (int i = 0; (i < quantity); i++) {
 				core = new Core();
-				core.position.X = ((float)(randomizer.Next(-50, 50)));
-				core.position.Y = ((float)(randomizer.Next(-50, 50)));
+				core.position.X = randomizer.Next(-50, 50);
+				core.position.Y = randomizer.Next(-50, 50);
 				// Serials start at 1 because 0 means "no target" elsewhere.
 				core.serial = (1 + i);
 				myCoreList.Add(core);
@@ -584,29 +584,29 @@ namespace Origin {
 						}
 					}
 					if ((quadrant == 1)) {
-						ufo.position.X = ((float)(randomizer.Next((-player.mapSize - 1800), 
-										(-player.mapSize - 1300))));
-						ufo.position.Y = ((float)(randomizer.Next(-player.mapSize, player.mapSize)));
-						ufo.movementRotation = (((float)(randomizer.Next(-10, 10))) 
+						ufo.position.X = randomizer.Next((-player.mapSize - 1800), 
+										(-player.mapSize - 1300));
+						ufo.position.Y = randomizer.Next(-player.mapSize, player.mapSize);
+						ufo.movementRotation = (randomizer.Next(-10, 10) 
 									/ 10f);
 					}
 					if ((quadrant == 2)) {
-						ufo.position.X = ((float)((player.mapSize + randomizer.Next(1300, 1800))));
-						ufo.position.Y = ((float)(randomizer.Next(-player.mapSize, player.mapSize)));
-						ufo.movementRotation = (((float)(randomizer.Next(20, 40))) 
+						ufo.position.X = (player.mapSize + randomizer.Next(1300, 1800));
+						ufo.position.Y = randomizer.Next(-player.mapSize, player.mapSize);
+						ufo.movementRotation = (randomizer.Next(20, 40) 
 									/ 10f);
 					}
 					if ((quadrant == 3)) {
-						ufo.position.X = ((float)(randomizer.Next(-player.mapSize, player.mapSize)));
-						ufo.position.Y = ((float)(randomizer.Next((-player.mapSize - 1800), 
-										(-player.mapSize - 1300))));
-						ufo.movementRotation = (((float)(randomizer.Next(5, 25))) 
+						ufo.position.X = randomizer.Next(-player.mapSize, player.mapSize);
+						ufo.position.Y = randomizer.Next((-player.mapSize - 1800), 
+										(-player.mapSize - 1300));
+						ufo.movementRotation = (randomizer.Next(5, 25) 
 									/ 10f);
 					}
 					if ((quadrant == 4)) {
-						ufo.position.X = ((float)(randomizer.Next(-player.mapSize, player.mapSize)));
-						ufo.position.Y = ((float)((player.mapSize + randomizer.Next(1300, 1800))));
-						ufo.movementRotation = (((float)(randomizer.Next(40, 60))) 
+						ufo.position.X = randomizer.Next(-player.mapSize, player.mapSize);
+						ufo.position.Y = (player.mapSize + randomizer.Next(1300, 1800));
+						ufo.movementRotation = (randomizer.Next(40, 60) 
 									/ 10f);
 					}
 					myUfoList.Add(ufo);
