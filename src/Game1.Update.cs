@@ -1828,12 +1828,12 @@ namespace Origin
                     if (pads.IsButtonDown(Buttons.LeftShoulder) && lastPadState.IsButtonUp(Buttons.LeftShoulder))
                     {
                         FXbleep.Play();
-                        player.currentBuildingType -= 1; ;
+                        player.currentBuildingType -= 1;
                     }
                     if (pads.IsButtonDown(Buttons.RightShoulder) && lastPadState.IsButtonUp(Buttons.RightShoulder))
                     {
                         FXbleep.Play();
-                        player.currentBuildingType += 1; ;
+                        player.currentBuildingType += 1;
                     }
                     if (player.currentBuildingType < 1)
                         player.currentBuildingType = 6;
