@@ -24,8 +24,8 @@ namespace Origin {
 				// fully opaque after 255 frames.
 				if ((A.color.A < 255))
 					A.color.A = ((byte)(A.color.A + 1));
-				Vector2 B = (player.position - A.position);
-				A.targetRotation = ((float)(Math.Atan2(B.Y, B.X)));
+				Vector2 direction = (player.position - A.position);
+				A.targetRotation = ((float)(Math.Atan2(direction.Y, direction.X)));
 				A.targetOrigin.X = 600f;
 				A.targetOrigin.Y = 0f;
 				foreach (Planet P in myPlanetList) {
